@@ -1,4 +1,3 @@
-using Quavemex;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
