@@ -91,6 +91,7 @@ namespace UnityEngine
         internal static void Destroy(GameObject destroyed)
         {
             destroyed.destroyed = true;
+            destroyed.components.ForEach(component => component.destroyed = true);
             objects.Remove(destroyed);
             destroyed.transform.parent = null;
             foreach (Transform child in destroyed.transform.children.ToList())
