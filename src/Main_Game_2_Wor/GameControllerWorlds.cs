@@ -64,6 +64,7 @@ public class GameControllerWorlds : MonoBehaviour
         }
 
         Variables.worldsOn = true;
+        SumStarsInWorld();
         starsInWorlds.worldOneStars.text = GeneralSettings.starsInWorld[0] + "/45";
         starsInWorlds.worldTwoStars.text = GeneralSettings.starsInWorld[1] + "/50";
 
