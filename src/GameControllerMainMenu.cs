@@ -200,7 +200,7 @@ public class GameControllerMainMenu : MonoBehaviour {
 			} else if (GeneralSettings.starsWonInLevel [i - 1] == 1 && Variables.isLevelUnlocked [i] == 0) {
 				unlockNextLevelText [i - 1].text = LanguageManager.unlockNextLevel.Replace('3', '2');
 			} else if (GeneralSettings.starsWonInLevel [i - 1] == 2 && Variables.isLevelUnlocked [i] == 0) {
-				unlockNextLevelText [i - 1].text =LanguageManager.unlockNextLevel.Replace('3', '1');
+				unlockNextLevelText [i - 1].text =LanguageManager.unlockNextLevelSingular;
 			} else if (GeneralSettings.starsWonInLevel [i - 1] >= 3 && Variables.isLevelUnlocked [i] == 0) {
 				
 				unlockNextLevelText [i - 1].text = LanguageManager.unlockNextLevel;

@@ -109,6 +109,12 @@ public class LevelMenuTests : GameTest
 
         Assert.Equal("Du brauchst 2 Sterne", menu.unlockNextLevelText[0].text);
         Assert.All(menu.unlockNextLevelText.Skip(1), text => Assert.Equal("Gesperrt", text.text));
+
+        GeneralSettings.starsWonInLevel[0] = 2;
+        LanguageManager.unlockNextLevelSingular = "Du brauchst 1 Stern";
+        menu.SetUnlockNextLevelText();
+
+        Assert.Equal("Du brauchst 1 Stern", menu.unlockNextLevelText[0].text);
     }
 
     [Fact]
