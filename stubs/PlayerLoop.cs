@@ -134,7 +134,6 @@ namespace UnityEngine
             readonly MonoBehaviour owner;
             readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
             float resumeAt;
-            WWW download;
 
             public Routine(MonoBehaviour owner, IEnumerator routine)
             {
@@ -147,9 +146,8 @@ namespace UnityEngine
             {
                 if (!owner.gameObject.activeInHierarchy)
                     return false;
-                if (time < resumeAt || download != null && !download.isDone)
+                if (time < resumeAt)
                     return true;
-                download = null;
                 try
                 {
                     while (stack.Count > 0)
@@ -169,7 +167,7 @@ namespace UnityEngine
                                 resumeAt = time + wait.seconds;
                                 return true;
                             case WWW www:
-                                download = www;
+                                www.Wait();
                                 return true;
                             default:
                                 return true;

@@ -323,7 +323,9 @@ namespace UnityEngine
             catch (Exception e) { return Task.FromException<byte[]>(e); }
         }
 
-        public bool isDone { get { return download.IsCompleted; } }
+        // Simulated frames pass in no real time, so the player loop waits here until the download has ended.
+        internal void Wait() { Task.WaitAny(download); }
+
         public byte[] bytes { get { return download.Result; } }
         public string error { get { return download.IsFaulted ? download.Exception.InnerException.Message : null; } }
     }
