@@ -306,7 +306,7 @@ namespace UnityEngine
     }
 
     // file:// URLs are read from disk, http:// ones fetched with HttpClient.
-    public class WWW
+    public class WWW : IDisposable
     {
         static readonly HttpClient client = new HttpClient();
         readonly Task<byte[]> download;
@@ -328,6 +328,9 @@ namespace UnityEngine
 
         public byte[] bytes { get { return download.Result; } }
         public string error { get { return download.IsFaulted ? download.Exception.InnerException.Message : null; } }
+
+        // Unity frees the request's native memory here; this stand-in's shared HttpClient holds none for it.
+        public void Dispose() { }
     }
 }
 

@@ -14,17 +14,19 @@ public class AssetsController : MonoBehaviour
         if (!forceDownload && File.Exists(path))
             yield break;
 
-        WWW www = new WWW(assetsUrl + "/" + fileName);
-        yield return www;
+        using (WWW www = new WWW(assetsUrl + "/" + fileName))
+        {
+            yield return www;
 
-        if (string.IsNullOrEmpty(www.error))
-        {
-            File.WriteAllBytes(path, www.bytes);
-            Debug.Log(fileName + " saved to " + path);
-        }
-        else
-        {
-            Debug.Log(fileName + " not fetched: " + www.error);
+            if (string.IsNullOrEmpty(www.error))
+            {
+                File.WriteAllBytes(path, www.bytes);
+                Debug.Log(fileName + " saved to " + path);
+            }
+            else
+            {
+                Debug.Log(fileName + " not fetched: " + www.error);
+            }
         }
     }
 }
