@@ -9,9 +9,6 @@ using Random = UnityEngine.Random;
 
 public class GameControllerLevel9 : GameControllerBaseClass
 {
-    private static Dictionary<string, int> dv;
-    
-
     protected override void Awake()
     {
         base.Awake();

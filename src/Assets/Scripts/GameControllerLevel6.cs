@@ -20,9 +20,6 @@ public class GameControllerLevel6 : GameControllerBaseClass
 
     }
 
-    static Dictionary<string, int> ds;
-
-
     public override void EnableCollider()
     {
         if (hiddenObjectsDictionary.Count > 0)

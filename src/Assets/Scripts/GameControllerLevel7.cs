@@ -17,9 +17,6 @@ public class GameControllerLevel7 : GameControllerBaseClass
         }
     }
 
-    static Dictionary<string, int> dt;
-
-
     public override void EnableCollider()
     {
         if (hiddenObjectsDictionary.Count > 0)

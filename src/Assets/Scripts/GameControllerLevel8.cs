@@ -18,9 +18,6 @@ public class GameControllerLevel8 : GameControllerBaseClass
         }
     }
 
-    static Dictionary<string, int> du;
-
-
     public override void EnableCollider()
     {
         if (hiddenObjectsDictionary.Count > 0)
