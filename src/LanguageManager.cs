@@ -212,9 +212,9 @@ public class LanguageManager : MonoBehaviour {
                         choosenLanguage = "_en";
                         break;
                 }
-                UnityEngine.Debug.Log(choosenLanguage);
-                UnityEngine.PlayerPrefs.SetString("choosenLanguage", choosenLanguage);
-                UnityEngine.PlayerPrefs.Save();
+                Debug.Log(choosenLanguage);
+                PlayerPrefs.SetString("choosenLanguage", choosenLanguage);
+                PlayerPrefs.Save();
             }
             RefreshJSON();
         }
@@ -225,7 +225,7 @@ public class LanguageManager : MonoBehaviour {
         Debug.Log("Chosen Language iz Language Manager: " + choosenLanguage);
         TextAsset jsonTextFile = (TextAsset)Resources.Load("JSON/Languages/Language" + choosenLanguage);
 
-        Dictionary<string, object> dict = (Dictionary<string, object>)Facebook.MiniJSON.Json.Deserialize(jsonTextFile.text);
+        Dictionary<string, object> dict = (Dictionary<string, object>)Json.Deserialize(jsonTextFile.text);
         object obj;
 
         List<object> xmlData = new List<object>();
